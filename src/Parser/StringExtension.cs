@@ -47,8 +47,8 @@ namespace Arepa.Parser
             if (!String.IsNullOrEmpty(value))
             {   
                  StringBuilder sb = new StringBuilder();
-                //Get the new lines
-                string[] words = value.Split(Environment.NewLine.ToCharArray());
+                //Get the new lines; a two-character newline counts as one break
+                string[] words = value.Replace(Environment.NewLine, "\n").Split(Environment.NewLine.ToCharArray());
 
                 for (int i = 0; i < words.Length; i++)
                 {

@@ -48,20 +48,20 @@ namespace Arepa.Parser
             {   
                  StringBuilder sb = new StringBuilder();
                 //Get the new lines; a two-character newline counts as one break
-                string[] words = value.Replace(Environment.NewLine, "\n").Split(Environment.NewLine.ToCharArray());
+                string[] lines = value.Replace(Environment.NewLine, "\n").Split(Environment.NewLine.ToCharArray());
 
-                for (int i = 0; i < words.Length; i++)
+                for (int i = 0; i < lines.Length; i++)
                 {
-                    //All words but not the last one
-                    if (i < words.Length - 1)
+                    //All lines but not the last one
+                    if (i < lines.Length - 1)
                     {                       
                         // Each line is trimmed, so leading indentation from the specification text
                         // is dropped from the HTML.
-                        sb.Append(words[i].Trim() + "<br/>");
+                        sb.Append(lines[i].Trim() + "<br/>");
                     }
                     else
-                    {//Last word
-                        sb.Append(words[i].Trim());
+                    {//Last line
+                        sb.Append(lines[i].Trim());
                     }
                 }
                 value = sb.ToString();

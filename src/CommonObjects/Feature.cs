@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 namespace Arepa.CommonObjects
 {
     /// <summary>
-    /// Class that defines an in behaviour
+    /// Class that defines a feature in behaviour
     /// </summary>
     public class Feature
     {

@@ -70,7 +70,7 @@ namespace Arepa.Parser
         }
 
         /// <summary>
-        /// Replaces strings as: &lt; &gt; so they are displayed as they are on the inreport
+        /// Replaces strings as: &lt; &gt; so they are displayed as they are on the report
         /// </summary>
         /// <param name="value">The value.</param>
         /// <returns></returns>
